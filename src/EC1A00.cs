@@ -1,0 +1,11 @@
+using Microsoft.Xna.Framework;
+
+
+//A00 - just the blocks boss and donuts - right second pass only
+public class EC1A00 : WaveController
+{
+    /// <summary>
+    /// Random spread added to spawn positions.
+    /// </summary>
+    static float offsetRand = 24.0f;    //makes the spawn a little looser
+}

@@ -1,0 +1,14 @@
+using Microsoft.Xna.Framework;
+
+
+//C - drills, sideflyers
+public class EC1C : WaveController
+{
+    /// <summary>
+    /// Random spread added to spawn positions.
+    /// </summary>
+    static float offsetRand = 24.0f;    //makes the spawn a little looser
+
+    float waitTimer = 0.0f;
+    static float waitTime = 0.35f;
+}

@@ -1,0 +1,11 @@
+using Microsoft.Xna.Framework;
+
+
+//F - Convergence
+public class EC1F : WaveController
+{
+    /// <summary>
+    /// Random spread added to spawn positions.
+    /// </summary>
+    static float offsetRand = 24.0f;    //makes the spawn a little looser
+}

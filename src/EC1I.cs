@@ -1,0 +1,11 @@
+using Microsoft.Xna.Framework;
+
+
+//I - Drills then guys that have a chance of shattering into a million pieces that lag your computer
+public class EC1I : WaveController
+{
+    /// <summary>
+    /// Random spread added to spawn positions.
+    /// </summary>
+    static float offsetRand = 24.0f;    //makes the spawn a little looser
+}

@@ -1,0 +1,11 @@
+using Microsoft.Xna.Framework;
+
+
+//J - four miners, also killable for your enjoyment, with a cell of spiky boys approaching behind, and rogue fellow
+public class EC1J : WaveController
+{
+    /// <summary>
+    /// Random spread added to spawn positions.
+    /// </summary>
+    static float offsetRand = 24.0f;    //makes the spawn a little looser
+}

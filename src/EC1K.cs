@@ -1,0 +1,11 @@
+using Microsoft.Xna.Framework;
+
+
+//K - full left as an anti-ballistic missile. Also attack pairs behind you while you are busy. And Fullscreen show of FullLeft
+public class EC1K : WaveController
+{
+    /// <summary>
+    /// Random spread added to spawn positions.
+    /// </summary>
+    static float offsetRand = 24.0f;    //makes the spawn a little looser
+}

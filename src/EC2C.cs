@@ -1,0 +1,10 @@
+using Microsoft.Xna.Framework;
+
+//C - spiral of spiky bits, flyer and donuts
+public class EC2C : WaveController
+{
+    /// <summary>
+    /// Random spread added to spawn positions.
+    /// </summary>
+    static float offsetRand = 24.0f;    //makes the spawn a little looser
+}

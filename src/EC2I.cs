@@ -1,0 +1,10 @@
+using Microsoft.Xna.Framework;
+
+//I - Variation on H, with variability!
+public class EC2I : WaveController
+{
+    /// <summary>
+    /// Random spread added to spawn positions.
+    /// </summary>
+    static float offsetRand = 24.0f;    //makes the spawn a little looser
+}

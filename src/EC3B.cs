@@ -1,0 +1,11 @@
+using Microsoft.Xna.Framework;
+
+
+//B - like nesting dolls. Though coded just as a level, nice for testing
+public class EC3B : WaveController
+{
+    /// <summary>
+    /// Random spread added to spawn positions.
+    /// </summary>
+    static float offsetRand = 24.0f;    //makes the spawn a little looser
+}

@@ -1,0 +1,11 @@
+using Microsoft.Xna.Framework;
+
+
+//J - another convergence/divergence. Just more difficult
+public class EC3J : WaveController
+{
+    /// <summary>
+    /// Random spread added to spawn positions.
+    /// </summary>
+    static float offsetRand = 24.0f;    //makes the spawn a little looser
+}

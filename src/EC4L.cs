@@ -1,0 +1,11 @@
+using Microsoft.Xna.Framework;
+
+
+//L - FullLeft by Turnright, and two more FullLefts of which one is creative
+public class EC4L : WaveController
+{
+    /// <summary>
+    /// Random spread added to spawn positions.
+    /// </summary>
+    static float offsetRand = 24.0f;    //makes the spawn a little looser
+}

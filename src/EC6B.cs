@@ -1,0 +1,11 @@
+using Microsoft.Xna.Framework;
+
+
+//B - bendy guns and many flying circles
+public class EC6B : WaveController
+{
+    /// <summary>
+    /// Random spread added to spawn positions.
+    /// </summary>
+    static float offsetRand = 24.0f;    //makes the spawn a little looser
+}

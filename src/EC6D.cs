@@ -1,0 +1,11 @@
+using Microsoft.Xna.Framework;
+
+
+//D - three miners, but this time buried under an entire fricking army
+public class EC6D : WaveController
+{
+    /// <summary>
+    /// Random spread added to spawn positions.
+    /// </summary>
+    static float offsetRand = 24.0f;    //makes the spawn a little looser
+}

@@ -1,0 +1,12 @@
+using Microsoft.Xna.Framework;
+
+
+//H - spikes directions and an epic battle with the turret men
+public class EC6H : WaveController
+{
+    /// <summary>
+    /// Random spread added to spawn positions.
+    /// </summary>
+    static float offsetRand = 24.0f;    //makes the spawn a little looser
+    FishBoss fishBoss;
+}

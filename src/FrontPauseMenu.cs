@@ -1,0 +1,59 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+
+public class FrontPauseMenu : MenuObj
+{
+	/// <summary>
+	/// Holding for 5 seconds triggers the cheat.
+	/// </summary>
+	private float holdCheatTime = 0;
+	private static float holdCheatTimeMax = 5.0f;
+
+	private string pauseStr = "MAIN MENU";
+
+	private SpriteFont spriteFont;
+
+	private bool gameNeedsExit;
+
+	public bool GameNeedsExit
+	{
+	   get { return gameNeedsExit; }
+	   set { gameNeedsExit = value; }
+	}
+
+	private int selectIndex = 0;
+	private string[] selectStr = new string[] { "MAIN MENU", "LOWER AUDIO SETTINGS", "BACK WARDS IMAGE", "ENABLE VIBRATION", "ENABLE DIRECT CONTROL" };
+	private string[] backwordsStr = new string[] { "PHOTOGRAPH IS THIS.  BACKDROP BLACK WAS  ECSIM.  LOL SCREEN METAL GEAR SOLID!", "PHOTOGRAPH IS THIS.  BACKDROP RED WAS  ECSIM.  LOL SCREEN METAL GEAR SOLID!" };
+
+	private static float selectChangeTimeMax = 0.1f;
+	private float selectChangeTime = selectChangeTimeMax;
+
+	private void SelectUp()
+	{
+		MenuObj.LaunchMenuShip( game );
+
+		selectIndex--;
+
+		// The index wraps within 0 to 3.
+		if ( selectIndex < 0)
+		{
+			selectIndex = 3;
+		}
+		selectChangeTime = 0.0f;
+	}
+	private void SelectDown()
+	{
+		MenuObj.LaunchMenuShip( game );
+
+		selectIndex++;
+		if (selectIndex > 3)
+		{
+			selectIndex = 0;
+		}
+		selectChangeTime = 0.0f;
+	}
+}

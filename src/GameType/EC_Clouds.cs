@@ -1,0 +1,15 @@
+namespace GameType
+{
+	public class EC_Clouds : WaveController
+	{
+		private static float cloudAddSpeed;
+
+		/// <summary>
+		/// Adds nothing yet; kept as the override point for cloud wave state.
+		/// </summary>
+		public override void Reset()
+		{
+			base.Reset ();
+		}
+	}
+}

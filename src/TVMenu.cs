@@ -1,0 +1,95 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+
+/// <summary>
+/// Seven entries; selectStr and descStr are parallel.
+/// </summary>
+public class TVMenu : TileMenuObj
+{
+	protected static SpriteSheet spriteSheet;
+	protected static SpriteAnimShared[] spriteAnimShared;
+	protected float animTimePerFrame;
+
+	private int cellHeight = 39;
+
+	private string pauseStr = "BECOME A STAR OF THE INTERNET TELEVISION";
+	private SpriteFont spriteFont;
+
+	private bool menuNeedsExit;
+
+	public bool MenuNeedsExit
+	{
+	   get { return menuNeedsExit; }
+	   set { menuNeedsExit = value; }
+	}
+
+	private float shipTimer = 0.0f;
+
+	private static float shipLaunchTime = 1.5f;
+
+	private int selectIndex = 0;
+
+	public static string[] selectStr = new string[]{ 
+		"RETURN TO MAIN MENU",
+		"BECOME A STAR OF LA SCRUNA TELEVISION",
+		"BECOME A STAR OF THE NEW BBC ONE",
+		"CONTRIBUTE TO THE FREE RANGE PEOPLES' TELEVISION",
+		"BE IN THE NEW BIG BROTHER",
+		"TAKE CONTROL OF CHANNEL 4 TELEVISION",
+		"GLOBAL EXTERNAL NETWORK SATELLITE"
+		};
+
+	public int SelectIndex
+	{
+		set { selectIndex = value; }
+	}
+
+	public void Reset()
+	{
+		TurnOn();
+	}
+
+	private void SelectUp()
+	{
+		// Wraps within 0 to 6 to match the seven entries.
+		selectIndex--;
+
+		if ( selectIndex < 0)
+		{
+			selectIndex = 6;
+		}
+		// Resetting h restarts the highlight for the new entry.
+		h = 0.0f;
+	}
+	private void SelectDown()
+	{
+		selectIndex++;
+		if (selectIndex > 6)
+		{
+			selectIndex = 0;
+		}
+		h = 0.0f;
+	}
+
+	public int SelectionIndex()
+	{
+		return selectIndex;
+	}
+
+	private string[] descStr = new string[]{
+		"",
+		"Winner of the readers poll,\nbecome the host of this contest in \nyour area!",
+		"Show your highly evolved mind\nwith a miss-matched pair of socks.\nYou are the new generation,\non the new generation televison!",
+		"Express yourself in broadcast.\nProduce your own programmes and\nshare with your community.",
+		"Go on the show and win a free car\nwhilst fornicating with a memeber of \nthe opposite sex.",
+		"What you don't like it so change it.\nMake the TV your own!",
+		"Domination of the airwaves!\nYour every move watched and we get paid for it!"
+	};
+
+	private float drawTime = 0.0f;
+	private static float lerpTime = 0.5f;
+}

@@ -1,0 +1,7 @@
+using System;
+using Microsoft.Xna.Framework;
+
+public class Text
+{
+    public String Str;
+}
