@@ -4,6 +4,10 @@ using Microsoft.Xna.Framework;
 //B2 - sideflyers, circles on up
 public class EC1B2 : WaveController
 {
+    public EC1B2(GTGame newGame) : base(newGame)
+    {
+    }
+
     /// <summary>
     /// Random spread added to spawn positions.
     /// </summary>

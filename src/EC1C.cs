@@ -4,6 +4,10 @@ using Microsoft.Xna.Framework;
 //C - drills, sideflyers
 public class EC1C : WaveController
 {
+    public EC1C(GTGame newGame) : base(newGame)
+    {
+    }
+
     /// <summary>
     /// Random spread added to spawn positions.
     /// </summary>

@@ -4,6 +4,10 @@ using Microsoft.Xna.Framework;
 //E - drills and FullRight
 public class EC1E : WaveController
 {
+    public EC1E(GTGame newGame) : base(newGame)
+    {
+    }
+
     /// <summary>
     /// Random spread added to spawn positions.
     /// </summary>

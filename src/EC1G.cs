@@ -4,6 +4,10 @@ using Microsoft.Xna.Framework;
 //F - Convergence
 public class EC1G : WaveController
 {
+    public EC1G(GTGame newGame) : base(newGame)
+    {
+    }
+
     /// <summary>
     /// Random spread added to spawn positions.
     /// </summary>

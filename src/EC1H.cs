@@ -4,6 +4,10 @@ using Microsoft.Xna.Framework;
 //H - CatBody - intro to boss1
 public class EC1H : WaveController
 {
+    public EC1H(GTGame newGame) : base(newGame)
+    {
+    }
+
     /// <summary>
     /// Random spread added to spawn positions.
     /// </summary>

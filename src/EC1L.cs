@@ -4,6 +4,10 @@ using Microsoft.Xna.Framework;
 //L - hive mind
 public class EC1L : WaveController
 {
+    public EC1L(GTGame newGame) : base(newGame)
+    {
+    }
+
     /// <summary>
     /// Random spread added to spawn positions.
     /// </summary>

@@ -4,6 +4,10 @@ using Microsoft.Xna.Framework;
 //M - spawn turnright as they leap into the sim, and l as they make their death rise
 public class EC1M : WaveController
 {
+    public EC1M(GTGame newGame) : base(newGame)
+    {
+    }
+
     /// <summary>
     /// Random spread added to spawn positions.
     /// </summary>

@@ -4,6 +4,10 @@ using Microsoft.Xna.Framework;
 
 public class EC2H : WaveController
 {
+    public EC2H(GTGame newGame) : base(newGame)
+    {
+    }
+
     /// <summary>
     /// Random spread added to spawn positions.
     /// </summary>

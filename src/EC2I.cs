@@ -3,6 +3,10 @@ using Microsoft.Xna.Framework;
 //I - Variation on H, with variability!
 public class EC2I : WaveController
 {
+    public EC2I(GTGame newGame) : base(newGame)
+    {
+    }
+
     /// <summary>
     /// Random spread added to spawn positions.
     /// </summary>

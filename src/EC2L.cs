@@ -3,6 +3,10 @@ using Microsoft.Xna.Framework;
 //L - FullLeft and vanguard of the red army
 public class EC2L : WaveController
 {
+    public EC2L(GTGame newGame) : base(newGame)
+    {
+    }
+
     /// <summary>
     /// Random spread added to spawn positions.
     /// </summary>

@@ -4,6 +4,10 @@ using Microsoft.Xna.Framework;
 //H - tentacles, squids, these bastards
 public class EC3H : WaveController
 {
+    public EC3H(GTGame newGame) : base(newGame)
+    {
+    }
+
     /// <summary>
     /// Random spread added to spawn positions.
     /// </summary>

@@ -4,6 +4,10 @@ using Microsoft.Xna.Framework;
 //D - yay FullScreen0
 public class EC5D : WaveController
 {
+    public EC5D(GTGame newGame) : base(newGame)
+    {
+    }
+
     /// <summary>
     /// Random spread added to spawn positions.
     /// </summary>

@@ -4,6 +4,10 @@ using Microsoft.Xna.Framework;
 //H - Blucky returns! Also blocks, circles, mopeys and baddiefiends returning the favor
 public class EC5Hb : WaveController
 {
+    public EC5Hb(GTGame newGame) : base(newGame)
+    {
+    }
+
     /// <summary>
     /// Random spread added to spawn positions.
     /// </summary>

@@ -4,6 +4,10 @@ using Microsoft.Xna.Framework;
 //B - bendy guns and many flying circles
 public class EC6B : WaveController
 {
+    public EC6B(GTGame newGame) : base(newGame)
+    {
+    }
+
     /// <summary>
     /// Random spread added to spawn positions.
     /// </summary>

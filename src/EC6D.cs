@@ -4,6 +4,10 @@ using Microsoft.Xna.Framework;
 //D - three miners, but this time buried under an entire fricking army
 public class EC6D : WaveController
 {
+    public EC6D(GTGame newGame) : base(newGame)
+    {
+    }
+
     /// <summary>
     /// Random spread added to spawn positions.
     /// </summary>

@@ -4,6 +4,10 @@ using Microsoft.Xna.Framework;
 //H - spikes directions and an epic battle with the turret men
 public class EC6H : WaveController
 {
+    public EC6H(GTGame newGame) : base(newGame)
+    {
+    }
+
     /// <summary>
     /// Random spread added to spawn positions.
     /// </summary>

@@ -2,6 +2,10 @@ using Microsoft.Xna.Framework;
 
 public class ECTurnDown : WaveController
 {
+    public ECTurnDown(GTGame newGame) : base(newGame)
+    {
+    }
+
     /// <summary>
     /// In radians, 0.15 short of a quarter turn: about 1.42.
     /// </summary>

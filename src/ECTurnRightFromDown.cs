@@ -2,6 +2,10 @@ using Microsoft.Xna.Framework;
 
 public class ECTurnRightFromDown : WaveController
 {
+    public ECTurnRightFromDown(GTGame newGame) : base(newGame)
+    {
+    }
+
     /// <summary>
     /// In radians: -0.95 * pi is about -2.98.
     /// </summary>

@@ -39,4 +39,11 @@ public class Enemy : GameObj
     }
 
     protected static bool bossScrollAngleOn;
+
+    public enum DIFFICULTY_SETTING
+    {
+        EASY,
+        NORMAL,
+        HARD
+    }
 }

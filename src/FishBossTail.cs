@@ -70,6 +70,8 @@ class FishBossTail : Enemy
 	private static float[] bodyRed = new float[] { 255f, 240f, 230f, 220f, 205f, 193f, 181f };
 	private int healthThresholdIndex = 0;
 
+	private Vector2 startScale;
+
 	private static int collWidth = 224;
 	private static int collHeight = 115;
 

@@ -82,7 +82,7 @@ public partial class GTGame : Game
 
     public InGameCoopMenu CoopMenu { get { return coopMenu; } }
     public ScoreMenu ScoreMenuAccess { get { return scoreMenu; } }
-    private STATES CurrentState { get { return currentState; } }
+    private STATES CurrentState { get { return currentState; } set { EnterState(value); } }
     public GameTime GameTimeAccess {get { return gameTime; }}
     public FrameTime FrameTimeAccess {get { return frameTime; }}
     public static int CurrentTimeMs {get { return currentTimeMs; }}

@@ -128,6 +128,17 @@ public class MovingPictureScreenObj : MenuObj
 		return currentState != STATES.INACTIVE;
 	}
 
+    /// <summary>
+    /// The current picture fills the screen while the screen is on.
+    /// </summary>
+    public override void Draw(SpriteBatch batch)
+    {
+        if (Active())
+        {
+            DrawCurrentAnim(batch, batch.GraphicsDevice.Viewport.Width, batch.GraphicsDevice.Viewport.Height);
+        }
+    }
+
     virtual public void ActiveUpdate(FrameTime frameTime, GamePadState[] oldPads, GamePadState[] pads)
     { 
     

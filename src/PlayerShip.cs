@@ -148,6 +148,7 @@ public class PlayerShip : GameObj
 	public static int maxKillsNeeded = 100;
 	public static int totalCombinedLiveCount = 0;
 
+	public const int SHIP_GUN_MAX = 4;
 	private static int gunMax = SHIP_GUN_MAX;
 	private static int gunMaxRealUse = gunMax;
 	private static int[] gunMaxLast ;

@@ -1,11 +1,16 @@
 using System.Linq;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 
 
 public class StoryEndingScreens : MovingPictureScreenObj
 {
+    public StoryEndingScreens(GTGame newGame) : base(newGame)
+    {
+    }
+
     /// <summary>
     /// A value of -1 means the sub-state timer has not started.
     /// </summary>
@@ -43,4 +48,14 @@ public class StoryEndingScreens : MovingPictureScreenObj
     int cellHeight = 30;
 
     static float perFrameTime = 0.7f;
+
+    /// <summary>
+    /// Pictures of 9 frames each on the blank sheet.
+    /// </summary>
+    public override void LoadContent(ContentManager content, GTGame newGame)
+    {
+        base.LoadContent(content, newGame);
+        selectionMax = captions.Length;
+        spriteAnimShared = LoadPictures(content, selectionMax, 9, animTimePerFrame);
+    }
 }

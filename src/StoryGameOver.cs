@@ -1,10 +1,15 @@
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 
 
 public class StoryGameOver : MovingPictureScreenObj
 {
+    public StoryGameOver(GTGame newGame) : base(newGame)
+    {
+    }
+
     /// <summary>
     /// A value of -1 means the sub-state timer has not started.
     /// </summary>
@@ -38,4 +43,14 @@ public class StoryGameOver : MovingPictureScreenObj
                                  "The Dash Prototype\nSurvived The Battle...\nFor Now" };
 
     static string highscoreStr = "However, You Have probably Scored...";
+
+    /// <summary>
+    /// Pictures of 9 frames each on the blank sheet.
+    /// </summary>
+    public override void LoadContent(ContentManager content, GTGame newGame)
+    {
+        base.LoadContent(content, newGame);
+        selectionMax = 1;
+        spriteAnimShared = LoadPictures(content, selectionMax, 9, animTimePerFrame);
+    }
 }

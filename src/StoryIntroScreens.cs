@@ -1,10 +1,15 @@
 using System;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 
 public class StoryIntroScreens : MovingPictureScreenObj
 {
+    public StoryIntroScreens(GTGame newGame) : base(newGame)
+    {
+    }
+
     /// <summary>
     /// A value of -1 means the sub-state timer has not started.
     /// </summary>
@@ -79,4 +84,14 @@ public class StoryIntroScreens : MovingPictureScreenObj
                                  "Returning Home To Your Own System",
                                  "You're Face to Face With a Glutton\nBetter Armed Than YOU!",
                                  "The Bursting Baddies" };
+
+    /// <summary>
+    /// Pictures of 9 frames each on the blank sheet.
+    /// </summary>
+    public override void LoadContent(ContentManager content, GTGame newGame)
+    {
+        base.LoadContent(content, newGame);
+        selectionMax = captions.Length;
+        spriteAnimShared = LoadPictures(content, selectionMax, 9, animTimePerFrame);
+    }
 }

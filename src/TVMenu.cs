@@ -92,4 +92,60 @@ public class TVMenu : TileMenuObj
 
 	private float drawTime = 0.0f;
 	private static float lerpTime = 0.5f;
+
+	/// <summary>
+	/// Takes the game and the font, and makes this page's tiles.
+	/// </summary>
+	public void LoadContent(SpriteFont newFont, ContentManager content, GTGame newGame)
+	{
+		base.LoadContent(content, newGame);
+		spriteFont = newFont;
+		LoadContentTiles(content, (int)SmallDashTile.ANIMS.TV);
+	}
+
+	/// <summary>
+	/// Resets the timers and turns on the ads before picking the start selection.
+	/// </summary>
+	public void TurnOn()
+	{
+		cycleTimer = 0;
+		drawTime = 0;
+		menuNeedsExit = false;
+		game.MenuAds.TurnOn();
+
+		PickSelectStart();
+	}
+
+	public void TurnOff()
+	{
+		menuNeedsExit = false;
+	}
+
+	/// <summary>
+	/// Up and Down move over the list, Left and Right over the tiles and past them to the next
+	/// page, Back leaves the page.
+	/// </summary>
+	public override void Update(FrameTime frameTime)
+	{
+		base.Update(frameTime);
+		drawTime += frameTime.GetStepNoMod();
+		switch (ReadMenuInput())
+		{
+			case MENU_INPUT.UP: SelectUp(); break;
+			case MENU_INPUT.DOWN: SelectDown(); break;
+			case MENU_INPUT.LEFT: SelectTileLeft(ref cycleMenus); break;
+			case MENU_INPUT.RIGHT: SelectTileRight(ref cycleMenus); break;
+			case MENU_INPUT.ACCEPT:
+				if (selectIndex == 0)
+					menuNeedsExit = true;
+				break;
+			case MENU_INPUT.BACK: menuNeedsExit = true; break;
+		}
+	}
+
+	public override void Draw(SpriteBatch batch)
+	{
+		DrawTitles(batch, spriteFont);
+		DrawMenuList(batch, spriteFont, pauseStr, selectStr, selectIndex, descStr);
+	}
 }

@@ -101,6 +101,100 @@ public class TileMenuObj : MenuObj
 
     private static float bottomTilePosY;
 
+	/// <summary>
+	/// Set to -1 or +1 when a move passes the page's edge; the game turns to that neighbouring
+	/// page and clears it.
+	/// </summary>
+	protected int cycleMenus;
+	public int CycleMenus
+	{
+		get { return cycleMenus; }
+		set { cycleMenus = value; }
+	}
+
+	/// <summary>
+	/// Makes both rows of tiles; tile i of the set shows dash tile image tileSetIndex + i.
+	/// </summary>
+	protected void LoadContentTiles(ContentManager Content, int tileSetIndex)
+	{
+		dashTilesTop = new SmallDashTile[tileWidthNum];
+		dashTilesBot = new SmallDashTile[tileWidthNum];
+		for (int i = 0; i < tileWidthNum; i++)
+		{
+			dashTilesTop[i] = new SmallDashTile();
+			dashTilesTop[i].LoadContent(Content, game);
+			dashTilesTop[i].TurnOn((tileSetIndex + i) % (int)SmallDashTile.ANIMS.MAX);
+
+			dashTilesBot[i] = new SmallDashTile();
+			dashTilesBot[i].LoadContent(Content, game);
+			dashTilesBot[i].TurnOn((tileSetIndex + tileWidthNum + i) % (int)SmallDashTile.ANIMS.MAX);
+		}
+	}
+
+	/// <summary>
+	/// The page titles along the top, the current one highlighted; yellow while the titles have
+	/// control.
+	/// </summary>
+	protected void DrawTitles(SpriteBatch batch, SpriteFont spriteFont)
+	{
+		Vector2 titlePos = new Vector2(64.0f, 16.0f);
+		for (int i = 0; i < topTitles.Length; i++)
+		{
+			if (!string.IsNullOrEmpty(topTitles[i]))
+			{
+				Color titleColor = (i == topTitleIndex) ? (controllingByTitles ? Color.Yellow : Color.White) : Color.Gray;
+				batch.DrawString(spriteFont, topTitles[i], titlePos, titleColor);
+				titlePos.X += spriteFont.MeasureString(topTitles[i]).X + topTitlePosXAdd;
+			}
+		}
+
+	}
+
+	/// <summary>
+	/// The tile grid with the selected tile lit and each tile's title under it.
+	/// </summary>
+	protected void DrawTiles(SpriteBatch batch, SpriteFont spriteFont)
+	{
+		for (int y = 0; y < 2; y++)
+		{
+			SmallDashTile[] row = (y == 0) ? dashTilesTop : dashTilesBot;
+			for (int x = 0; x < row.Length; x++)
+			{
+				bool selected = !controllingByTitles && x == dashTileSelectIndexX && y == dashTileSelectIndexY;
+				row[x].Pos = new Vector2(160.0f + x * 340.0f, 140.0f + y * 260.0f);
+				row[x].ColorAccess = selected ? Color.White : Color.DimGray;
+				row[x].Draw(batch);
+				batch.DrawString(spriteFont, row[x].titleStr, row[x].Pos + new Vector2(0.0f, 176.0f), selected ? Color.Yellow : Color.Gray);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Steps the tiles' anims and moves over the grid; Up past the top row hands control to the
+	/// titles, where Left and Right change page.
+	/// </summary>
+	protected MENU_INPUT UpdateTiles(FrameTime frameTime)
+	{
+		if (dashTilesTop != null)
+		{
+			for (int i = 0; i < dashTilesTop.Length; i++)
+			{
+				dashTilesTop[i].Update(frameTime);
+				dashTilesBot[i].Update(frameTime);
+			}
+		}
+
+		MENU_INPUT input = ReadMenuInput();
+		switch (input)
+		{
+			case MENU_INPUT.LEFT: SelectTileLeft(ref cycleMenus); break;
+			case MENU_INPUT.RIGHT: SelectTileRight(ref cycleMenus); break;
+			case MENU_INPUT.UP: SelectTileUp(); break;
+			case MENU_INPUT.DOWN: SelectTileDown(); break;
+		}
+		return input;
+	}
+
 	protected void LoadContentTilesBottom(ContentManager Content, int tileSetIndex)
 	{
 		// Set before loading, so the flag is already true while LoadContentTiles runs.

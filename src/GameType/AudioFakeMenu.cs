@@ -1,4 +1,5 @@
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 
 namespace GameType
@@ -158,6 +159,48 @@ namespace GameType
 		public bool GameStartRequested()
 		{
 			return false;
+		}
+
+		/// <summary>
+		/// Takes the game and the font, and makes this page's tiles.
+		/// </summary>
+		public void LoadContent(SpriteFont newFont, ContentManager content, GTGame newGame)
+		{
+			base.LoadContent(content, newGame);
+			spriteFont = newFont;
+			LoadContentTiles(content, (int)SmallDashTile.ANIMS.MUSIC);
+		}
+
+		/// <summary>
+		/// Up and Down move over the list, Left and Right over the tiles and past them to the next
+		/// page, Back leaves the page.
+		/// </summary>
+		public override void Update(FrameTime frameTime)
+		{
+			base.Update(frameTime);
+			drawTime += frameTime.GetStepNoMod();
+			if (currentState != STATES.ACTIVE)
+			{
+				return;
+			}
+
+			switch (ReadMenuInput())
+			{
+				case MENU_INPUT.UP: SelectUp(); break;
+				case MENU_INPUT.DOWN: SelectDown(); break;
+				case MENU_INPUT.LEFT: SelectTileLeft(ref cycleMenus); break;
+				case MENU_INPUT.RIGHT: SelectTileRight(ref cycleMenus); break;
+				case MENU_INPUT.ACCEPT:
+					CurrentState = STATES.SELECTION_MADE;
+					break;
+				case MENU_INPUT.BACK: menuNeedsExit = true; break;
+			}
+		}
+
+		public override void Draw(SpriteBatch batch)
+		{
+			DrawTitles(batch, spriteFont);
+			DrawMenuList(batch, spriteFont, pauseStr, selectStr, selectIndex, descStr);
 		}
 	}
 }

@@ -19,6 +19,54 @@ namespace GameType
     /// </summary>
     public class AwardsMenu : PictureScreenObj
     {
+        public AwardsMenu(GTGame newGame) : base(newGame)
+        {
+            if (awardsReceived == null)
+            {
+                awardsReceived = new bool[awardsMax];
+                awardsReceivedPending = new bool[awardsMax];
+            }
+        }
+
+        /// <summary>
+        /// Award indices run from 0 to 16.
+        /// </summary>
+        public const int awardsMax = 17;
+
+        /// <summary>
+        /// One picture per award on the blank sheet.
+        /// </summary>
+        public override void LoadContent(Microsoft.Xna.Framework.Content.ContentManager content, GTGame newGame)
+        {
+            base.LoadContent(content, newGame);
+            selectionMax = awardsMax;
+            spriteAnimShared = LoadPictures(content, selectionMax, 1, animTimePerFrame);
+        }
+
+        /// <summary>
+        /// Each award is two stored booleans, received then pending, in award order; LoadGame
+        /// reads them back in the same order.
+        /// </summary>
+        public void SaveGame(FileStream fs)
+        {
+            BinaryWriter writer = new BinaryWriter(fs);
+            for (int i = 0; i < awardsMax; i++)
+            {
+                writer.Write(awardsReceived[i] ? SaveLoad.trueStringShort : SaveLoad.falseStringShort);
+                writer.Write(awardsReceivedPending[i] ? SaveLoad.trueStringShort : SaveLoad.falseStringShort);
+            }
+            writer.Flush();
+        }
+
+        public void LoadGame(BinaryReader sr)
+        {
+            for (int i = 0; i < awardsMax; i++)
+            {
+                awardsReceived[i] = (sr.ReadString() == SaveLoad.trueStringShort);
+                awardsReceivedPending[i] = (sr.ReadString() == SaveLoad.trueStringShort);
+            }
+        }
+
         protected float displayStateTime = 0.0f;
         
         //first display at 7 and at 17 (not 19 because of being in the frame - done for frame and for award time)

@@ -1,5 +1,6 @@
 using System;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 
 
@@ -40,5 +41,28 @@ namespace GameType
         
         private int startAnimIndex;
         private float adShowTime = 0.0f;
-    }
+    
+
+        /// <summary>
+        /// One anim through all 28 ad frames on the blank sheet.
+        /// </summary>
+        public override void LoadContent(ContentManager content, GTGame newGame)
+        {
+            base.LoadContent(content, newGame);
+            spriteSheet = LoadSheet(content, 1600, cellHeight);
+            spriteAnimShared = BuildAnimsShared(spriteSheet, new int[] { endAnimIndex + 1 }, true);
+            BuildAnims(spriteAnimShared, SpriteAnim.defaultTimePerFrame);
+        }
+
+        /// <summary>
+        /// Starts the ad over from its start frame.
+        /// </summary>
+        public void TurnOn()
+        {
+            adShowTime = 0.0f;
+            thisAnimIndex = startAnimIndex;
+            lastAnimIndex = thisAnimIndex;
+            PlayAnim(0, playSpeed);
+        }
+}
 }

@@ -4,6 +4,10 @@ namespace GameType
 {
 	public class EC2D : WaveController
 	{
+		public EC2D(GTGame newGame) : base(newGame)
+		{
+		}
+
 		static private float offsetRand;
 		private bool madePie;
 		private float startCamX;

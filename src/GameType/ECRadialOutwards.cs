@@ -8,6 +8,10 @@ namespace GameType
     /// </summary>
     public class ECRadialOutwards : WaveController
     {
+        public ECRadialOutwards(GTGame newGame) : base(newGame)
+        {
+        }
+
         public override void Update(FrameTime frameTime)
         {
             if (this.emittersFinished == false)

@@ -4,12 +4,10 @@ namespace GameType
 {
 	public partial class ECRadialOutwardsChoice : WaveController
 	{
-		private bool questionState;
-		private bool showedChoices;
-		private bool askedQuestion;
-		private MenuWarningPopup.ANSWER answer;
-	
-	
+		public ECRadialOutwardsChoice(GTGame newGame) : base(newGame)
+		{
+		}
+
 		/// <summary>
 		/// Each run starts in the question state with LEFT as the default answer.
 		/// </summary>

@@ -8,6 +8,10 @@ namespace GameType
     /// </summary>
     public class ECTurnRightChoice : WaveController
     {
+        public ECTurnRightChoice(GTGame newGame) : base(newGame)
+        {
+        }
+
         /// <summary>
         /// The target angle is pi/2 radians (90 degrees).
         /// </summary>

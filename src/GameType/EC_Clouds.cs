@@ -2,6 +2,10 @@ namespace GameType
 {
 	public class EC_Clouds : WaveController
 	{
+		public EC_Clouds(GTGame newGame) : base(newGame)
+		{
+		}
+
 		private static float cloudAddSpeed;
 
 		/// <summary>

@@ -1,5 +1,6 @@
 using System;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 
@@ -58,6 +59,65 @@ namespace GameType
                 this.selectIndex = 0;
             }
             this.selectChangeTime = 0.0f;
+        }
+
+        private bool active;
+
+        public void LoadContent(SpriteFont newFont, ContentManager content, GTGame newGame)
+        {
+            base.LoadContent(content, newGame);
+            spriteFont = newFont;
+        }
+
+        /// <summary>
+        /// Opens on the exit entry with no exit asked for yet.
+        /// </summary>
+        public void TurnOn()
+        {
+            active = true;
+            gameNeedsExit = false;
+            selectIndex = 0;
+            drawTime = 0.0f;
+        }
+
+        public void TurnOff()
+        {
+            active = false;
+        }
+
+        public bool Active()
+        {
+            return active;
+        }
+
+        /// <summary>
+        /// Picking entry 0 asks for the exit, entry 1 or Back closes the menu.
+        /// </summary>
+        public override void Update(FrameTime frameTime)
+        {
+            drawTime += frameTime.GetStepNoMod();
+            selectChangeTime += frameTime.GetStepNoMod();
+            switch (ReadMenuInput())
+            {
+                case MENU_INPUT.UP: SelectUp(); break;
+                case MENU_INPUT.DOWN: SelectDown(); break;
+                case MENU_INPUT.ACCEPT:
+                    if (selectIndex == 0)
+                    {
+                        gameNeedsExit = true;
+                    }
+                    else
+                    {
+                        TurnOff();
+                    }
+                    break;
+                case MENU_INPUT.BACK: TurnOff(); break;
+            }
+        }
+
+        public override void Draw(SpriteBatch batch)
+        {
+            DrawMenuList(batch, spriteFont, pauseStr, selectStr, selectIndex, null);
         }
     }
 }

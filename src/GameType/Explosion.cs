@@ -30,7 +30,15 @@ namespace GameType
 		/// <summary>
 		/// Virtual so subclasses can report a state of their own.
 		/// </summary>
-		public virtual STATES CurrentState { get { return currentState; } }
+		public virtual STATES CurrentState
+		{
+			get { return currentState; }
+			set
+			{
+				currentState = value;
+				currentStateTime = 0.0f;
+			}
+		}
 
 		public Explosion()
 		{
@@ -47,6 +55,11 @@ namespace GameType
 		public override bool IsDead()
 		{
 			return currentState == STATES.DEAD;
+		}
+
+		public virtual void IdleUpdate(FrameTime frameTime)
+		{
+			currentStateTime += frameTime.GetStep();
 		}
 
 		public virtual void FadeUpdate(FrameTime frameTime) { }

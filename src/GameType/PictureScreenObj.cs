@@ -134,6 +134,14 @@ namespace GameType
 			return true;
 		}
 		
+		public override void Draw( SpriteBatch batch )
+		{
+			if ( Active() )
+			{
+				DrawCurrentAnim( batch, batch.GraphicsDevice.Viewport.Width, batch.GraphicsDevice.Viewport.Height );
+			}
+		}
+
 		public virtual void ActiveUpdate( FrameTime frameTime, GamePadState[] oldPads, GamePadState[] pads )
 		{
 		}

@@ -1,4 +1,5 @@
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 
 namespace GameType
@@ -63,6 +64,33 @@ namespace GameType
 			anims = new SpriteAnim[(int)ANIMS.MAX];
 			spriteAnimShared = new SpriteAnimShared[(int)ANIMS.MAX];
 			cellWidth = 159;
+		}
+
+		/// <summary>
+		/// One single-frame image per tile kind, in ANIMS order.
+		/// </summary>
+		public override void LoadContent(ContentManager content, GTGame newGame)
+		{
+			base.LoadContent(content, newGame);
+			if (spriteSheet == null)
+			{
+				spriteSheet = LoadSheet(content, cellWidth, cellHeight);
+			}
+			int[] frameCounts = new int[(int)ANIMS.MAX];
+			for (int i = 0; i < frameCounts.Length; i++)
+			{
+				frameCounts[i] = 1;
+			}
+			spriteAnimShared = BuildAnimsShared(spriteSheet, frameCounts, true);
+			BuildAnims(spriteAnimShared, animTimePerFrame);
+		}
+
+		public override void Draw(SpriteBatch batch)
+		{
+			if (currentState != STATES.INACTIVE)
+			{
+				DrawCurrentAnim(batch, cellWidth, cellHeight);
+			}
 		}
 
 		/// <summary>

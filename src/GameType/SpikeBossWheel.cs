@@ -60,6 +60,8 @@ namespace GameType
 		private int smallDieExplosionsCount;
 		private float explodingTimer;
 
+		private Vector2 offsetPos;
+
 		private bool allowColl;
 		/// <summary>
 		/// Keeps wheel and turret collision in step.

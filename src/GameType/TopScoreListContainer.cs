@@ -16,6 +16,18 @@ namespace GameType
         /// </summary>
         private readonly object SYNC = new object();
 
+        /// <summary>
+        /// A pass may merge entries into the lists, so it marks them changed; endSynchronization
+        /// then asks for the save.
+        /// </summary>
+        public void startSynchronization()
+        {
+            lock (SYNC)
+            {
+                mChanged = true;
+            }
+        }
+
         public void endSynchronization()
         {
             // A save is requested only when the sync changed something; the flag is then cleared

@@ -11,6 +11,10 @@ namespace GameType1
 {
 	public class EC1A : WaveController
 	{
+		public EC1A(GTGame newGame) : base(newGame)
+		{
+		}
+
 
 		static float offsetRand;
 

@@ -140,6 +140,19 @@ namespace GameType1
             return elapsedSeconds * debugSpeedMod;
         }
 
+        /// <summary>
+        /// The step for hero-side motion: in slow motion it runs at heroSpeedMod of real time
+        /// rather than at the slowed speed, so the hero stays quicker than the world around it.
+        /// </summary>
+        public float GetStepHeroMod()
+        {
+            if (slowMoActive || superSlowMoActive)
+            {
+                return heroSpeedMod * debugSpeedMod * elapsedSeconds;
+            }
+            return GetStep();
+        }
+
         public float GetStep()
         {
             return speedMod * debugSpeedMod * elapsedSeconds;

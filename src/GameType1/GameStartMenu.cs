@@ -91,5 +91,68 @@ namespace GameType1
 		{
 			return selectIndex;
 		}
-    }
+    
+
+        public void LoadContent(SpriteFont newFont, ContentManager content, GTGame newGame)
+        {
+            base.LoadContent(content, newGame);
+            spriteFont = newFont;
+            LoadContentTiles(content, (int)SmallDashTile.ANIMS.GAME_TYPE_ENTRY);
+        }
+
+        /// <summary>
+        /// Resets the timers and the exit flag before picking the start selection.
+        /// </summary>
+        public void TurnOn()
+        {
+            cycleTimer = 0f;
+            drawTime = 0f;
+            menuNeedsExit = false;
+            selectionMade = false;
+            PickSelectStart();
+        }
+
+        public void TurnOff()
+        {
+            menuNeedsExit = false;
+            selectionMade = false;
+        }
+
+        bool selectionMade;
+
+        /// <summary>
+        /// True once an entry is picked; entry 0 starts the game.
+        /// </summary>
+        public bool SelectionMade()
+        {
+            return selectionMade;
+        }
+
+        public bool GameStartRequested()
+        {
+            return selectionMade && selectIndex == 0;
+        }
+
+        /// <summary>
+        /// Up and Down move over the entries, Enter picks one, Back leaves the menu.
+        /// </summary>
+        public override void Update(FrameTime frameTime)
+        {
+            base.Update(frameTime);
+            drawTime += frameTime.GetStepNoMod();
+            switch (ReadMenuInput())
+            {
+                case MENU_INPUT.UP: SelectUp(); break;
+                case MENU_INPUT.DOWN: SelectDown(); break;
+                case MENU_INPUT.ACCEPT: selectionMade = true; break;
+                case MENU_INPUT.BACK: menuNeedsExit = true; break;
+            }
+        }
+
+        public override void Draw(SpriteBatch batch)
+        {
+            DrawTitles(batch, spriteFont);
+            DrawMenuList(batch, spriteFont, pauseStr, selectStr, selectIndex, descStr);
+        }
+}
 }

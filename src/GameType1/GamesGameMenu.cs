@@ -94,5 +94,29 @@ namespace GameType1
         {
             return selectIndex;
         }
-    }
+    
+
+        public void LoadContent(SpriteFont newFont, ContentManager content, GTGame newGame)
+        {
+            base.LoadContent(content, newGame);
+            spriteFont = newFont;
+            LoadContentTiles(content, (int)SmallDashTile.ANIMS.SHOOT1UP);
+        }
+
+        /// <summary>
+        /// Resets the timers and the exit flag before picking the start selection.
+        /// </summary>
+        public void TurnOn()
+        {
+            cycleTimer = 0f;
+            drawTime = 0f;
+            menuNeedsExit = false;
+            PickSelectStart();
+        }
+
+        public void TurnOff()
+        {
+            menuNeedsExit = false;
+        }
+}
 }

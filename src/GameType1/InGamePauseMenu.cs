@@ -63,5 +63,64 @@ namespace GameType1
             }
             selectChangeTime = 0f;
         }
-    }
+    
+
+        bool active;
+
+        public void LoadContent(SpriteFont newFont, ContentManager content, GTGame newGame)
+        {
+            base.LoadContent(content, newGame);
+            spriteFont = newFont;
+        }
+
+        /// <summary>
+        /// Opens on the first entry with no exit asked for yet.
+        /// </summary>
+        public void TurnOn()
+        {
+            active = true;
+            gameNeedsExit = false;
+            selectIndex = 0;
+            selectChangeTime = 0f;
+        }
+
+        public void TurnOff()
+        {
+            active = false;
+        }
+
+        public bool Active()
+        {
+            return active;
+        }
+
+        /// <summary>
+        /// Enter on entry 0 or Back resumes; Enter on any other entry asks to leave the game.
+        /// </summary>
+        public override void Update(FrameTime frameTime)
+        {
+            selectChangeTime += frameTime.GetStepNoMod();
+            switch (ReadMenuInput())
+            {
+                case MENU_INPUT.UP: SelectUp(); break;
+                case MENU_INPUT.DOWN: SelectDown(); break;
+                case MENU_INPUT.ACCEPT:
+                    if (selectIndex == 0)
+                    {
+                        TurnOff();
+                    }
+                    else
+                    {
+                        gameNeedsExit = true;
+                    }
+                    break;
+                case MENU_INPUT.BACK: TurnOff(); break;
+            }
+        }
+
+        public override void Draw(SpriteBatch batch)
+        {
+            DrawMenuList(batch, spriteFont, pauseStr, selectStr, selectIndex, null);
+        }
+}
 }

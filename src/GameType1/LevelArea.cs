@@ -45,8 +45,55 @@ namespace GameType1
 		protected float currentStateTime;
 
 		protected LevelController levelController;
+		protected GTGame game;
+
+		/// <summary>
+		/// Binds the area to the game and the controller that runs it.
+		/// </summary>
+		public virtual void LoadContent(ContentManager content, GTGame newGame, LevelController newLevelController)
+		{
+			game = newGame;
+			levelController = newLevelController;
+		}
 
 		protected int waveIndex;
+
+		protected WaveController[] waves;
+		public WaveController[] Waves
+		{
+			get { return waves; }
+			set { waves = value; }
+		}
+
+		public WaveController CurrentWave
+		{
+			get { return waves[waveIndex]; }
+		}
+
+		/// <summary>
+		/// Goes back to the first wave and resets it.
+		/// </summary>
+		public void StartWaves()
+		{
+			waveIndex = 0;
+			currentStateTime = 0f;
+			waves[waveIndex].Reset();
+		}
+
+		/// <summary>
+		/// Runs the current wave; once its emitters are finished the next wave is reset and
+		/// takes over. The last wave stays current.
+		/// </summary>
+		public void UpdateWaves(FrameTime frameTime)
+		{
+			currentStateTime += frameTime.GetStep();
+			waves[waveIndex].Update(frameTime);
+			if (waves[waveIndex].EmittersFinished && waveIndex < waves.Length - 1)
+			{
+				waveIndex++;
+				waves[waveIndex].Reset();
+			}
+		}
 
 		/// <summary>
 		/// Restarts the speed-up text countdown from its 0.4 start value.
@@ -129,6 +176,19 @@ namespace GameType1
 		public void ResetDrawTime()
 		{
 			drawTime = 0f;
+		}
+
+		/// <summary>
+		/// Fills the screen with the ground sheet, tinted by the shared ground channels at the
+		/// current intensity.
+		/// </summary>
+		public virtual void DrawGroundReg(SpriteBatch batch)
+		{
+			if (groundSheet != null)
+			{
+				Color tint = new Color(groundRed * groundIntensity, groundGreen * groundIntensity, groundBlue * groundIntensity);
+				batch.Draw(groundSheet.Texture, game.GraphicsDevice.Viewport.Bounds, tint);
+			}
 		}
 
 		/// <summary>

@@ -90,5 +90,17 @@ namespace GameType1
         float shipTimer;
         static float shipLaunchTime = 0f;
 
-    }
+    
+
+        /// <summary>
+        /// Opens on the first entry the base level allows, with no exit asked for yet.
+        /// </summary>
+        public void TurnOn()
+        {
+            menuNeedsExit = false;
+            drawTime = 0f;
+            selectChangeTime = 0f;
+            selectIndex = game.LevelControllerAccess.ScoreHoreBaseLevel() ? 1 : 0;
+        }
+}
 }

@@ -23,6 +23,35 @@ namespace GameType1
         int animIndex;
 
         /// <summary>
+        /// The sheet the dictionary position counts in; a new sheet starts it at 0.
+        /// </summary>
+        static SpriteSheet currentDictSheet;
+
+        /// <summary>
+        /// Takes the next numFrames entries of the sheet: anims built one after another for the
+        /// same sheet sit one after another in it.
+        /// </summary>
+        public SpriteAnimShared(SpriteSheet newSheet, int newNumFrames, bool newLooping, int newAnimIndex)
+        {
+            if (newSheet != currentDictSheet)
+            {
+                currentDictSheet = newSheet;
+                currentDictIndex = 0;
+            }
+            sheet = newSheet;
+            numFrames = newNumFrames;
+            looping = newLooping;
+            animIndex = newAnimIndex;
+            dictStartIndex = currentDictIndex;
+            currentDictIndex += numFrames;
+        }
+
+        public SpriteSheet Sheet
+        {
+            get { return sheet; }
+        }
+
+        /// <summary>
         /// Frame numbers are relative to this anim, and dictStartIndex maps them into the sheet.
         /// For example, frame 2 of an anim starting at 10 reads sheet entry 12. The index is not
         /// checked against numFrames here.

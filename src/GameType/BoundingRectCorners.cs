@@ -1,0 +1,10 @@
+using Microsoft.Xna.Framework;
+
+namespace GameType
+{
+    public partial class BoundingRect
+    {
+        public Vector2 min;
+        public Vector2 max;
+    }
+}
