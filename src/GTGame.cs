@@ -401,6 +401,30 @@ public partial class GTGame : Game
         if (frontMenu.GameStartRequested() || gameTopMenu.GameStartRequested())
         {
             JumpToGameMenu();
+            return;
+        }
+
+        // No page here plays movies or opens other programs: a pick that asks for one turns the
+        // page back on.
+        if (frontMenu.CancelSelection())
+        {
+            frontMenu.TurnOnBig();
+        }
+        if (gameTopMenu.SelectionMade())
+        {
+            gameTopMenu.Reset();
+        }
+        if (audioFakeMenu.SelectionMade())
+        {
+            audioFakeMenu.Reset();
+        }
+
+        if (socialMenu.MenuNeedsExit || tvMenu.MenuNeedsExit || movieMenu.MenuNeedsExit || gameTopMenu.MenuNeedsExit ||
+            audioFakeMenu.MenuNeedsExit || exitDashMenu.MenuNeedsExit || featuredGameMenu.MenuNeedsExit)
+        {
+            TurnOffPages();
+            TileMenuObj.topTitleIndex = (int)TileMenuObj.TOP_TITLE.HOME;
+            frontMenu.TurnOnBig();
         }
     }
 
@@ -410,6 +434,10 @@ public partial class GTGame : Game
         if (gameStartMenu.GameStartRequested())
         {
             CurrentState = STATES.GAME_PLAYING;
+        }
+        else if (gameStartMenu.SelectionMade())
+        {
+            gameStartMenu.Reset();
         }
         else if (gameStartMenu.MenuNeedsExit)
         {

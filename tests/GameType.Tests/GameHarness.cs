@@ -34,9 +34,16 @@ namespace GameType.Tests
             return StartInCurrentFolder();
         }
 
+        /// <summary>
+        /// Games are kept, not disposed: once a game is disposed MonoGame cannot start OpenAL
+        /// again in the same process.
+        /// </summary>
+        private static readonly List<GTGame> games = new List<GTGame>();
+
         public static GTGame StartInCurrentFolder()
         {
             GTGame game = new GTGame();
+            games.Add(game);
             game.RunOneFrame();
             return game;
         }

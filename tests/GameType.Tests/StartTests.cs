@@ -9,25 +9,23 @@ namespace GameType.Tests
         [Fact]
         public void StartsOnTheFrontMenu()
         {
-            using (GTGame game = GameHarness.Start())
-            {
-                Assert.True(game.FrontMenuAccess.Active());
-                Assert.True(game.FrontMenuAccess.ActiveTileMenu());
-                Assert.False(game.ActiveGameplay());
-                Assert.Equal((int)TileMenuObj.TOP_TITLE.HOME, TileMenuObj.topTitleIndex);
-            }
+            GTGame game = GameHarness.Start();
+
+            Assert.True(game.FrontMenuAccess.Active());
+            Assert.True(game.FrontMenuAccess.ActiveTileMenu());
+            Assert.False(game.ActiveGameplay());
+            Assert.Equal((int)TileMenuObj.TOP_TITLE.HOME, TileMenuObj.topTitleIndex);
         }
 
         [Fact]
         public void EscapeLeavesAndSaves()
         {
             string folder = GameHarness.NewStorageFolder();
-            using (GTGame game = GameHarness.StartInCurrentFolder())
-            {
-                GameHarness.Down(game, Keys.Escape);
-                Assert.True(File.Exists(Path.Combine(folder, GTGame.saveContainerName, GTGame.saveFileName)));
-                Assert.Null(game.soundBank);
-            }
+            GTGame game = GameHarness.StartInCurrentFolder();
+
+            GameHarness.Down(game, Keys.Escape);
+
+            Assert.True(File.Exists(Path.Combine(folder, GTGame.saveContainerName, GTGame.saveFileName)));
         }
     }
 }

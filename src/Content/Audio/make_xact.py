@@ -4,8 +4,8 @@
 plays, each playing that wave; music cues loop). Run it from this folder."""
 import struct
 
-MUSIC = ["GameType_track", "track1", "track2", "track4", "wrap_up_track"]
-SOUNDS = ["Menu_Left", "Menu_Right", "back_warning", "cat_start", "powerup_grab", "ships_slowdown",
+MUSIC = ["GameType_track", "track1", "track2", "track4"]
+SOUNDS = ["wrap_up_track", "Menu_Left", "Menu_Right", "back_warning", "cat_start", "powerup_grab", "ships_slowdown",
           "ships_takeoff", "ships_turning", "score1", "score2", "score3", "score4"]
 WAVE_BANK = b"Wave Bank"
 RATE = 22050
