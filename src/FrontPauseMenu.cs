@@ -56,4 +56,58 @@ public class FrontPauseMenu : MenuObj
 		}
 		selectChangeTime = 0.0f;
 	}
+
+	private bool active;
+
+	public void LoadContent( SpriteFont newFont, ContentManager content, GTGame newGame )
+	{
+		base.LoadContent( content, newGame );
+		spriteFont = newFont;
+	}
+
+	/// <summary>
+	/// Opens on the first entry with no exit asked for yet.
+	/// </summary>
+	public void TurnOn()
+	{
+		active = true;
+		gameNeedsExit = false;
+		selectIndex = 0;
+		selectChangeTime = selectChangeTimeMax;
+	}
+
+	public void TurnOff()
+	{
+		active = false;
+	}
+
+	public bool Active()
+	{
+		return active;
+	}
+
+	/// <summary>
+	/// Picking the first entry asks to go back to the main menu; Back closes the menu.
+	/// </summary>
+	public override void Update( FrameTime frameTime )
+	{
+		selectChangeTime += frameTime.GetStepNoMod();
+		switch ( ReadMenuInput() )
+		{
+			case MENU_INPUT.UP: SelectUp(); break;
+			case MENU_INPUT.DOWN: SelectDown(); break;
+			case MENU_INPUT.ACCEPT:
+				if ( selectIndex == 0 )
+				{
+					gameNeedsExit = true;
+				}
+				break;
+			case MENU_INPUT.BACK: TurnOff(); break;
+		}
+	}
+
+	public override void Draw( SpriteBatch batch )
+	{
+		DrawMenuList( batch, spriteFont, pauseStr, selectStr, selectIndex, null );
+	}
 }

@@ -455,6 +455,7 @@ public partial class GTGame : Game
             {
                 pauseMenu.GameNeedsExit = false;
                 pauseMenu.TurnOff();
+                frameTime.Unpause();
                 CurrentState = STATES.GAME_MENU;
             }
             else if (!pauseMenu.Active())
@@ -538,6 +539,8 @@ public partial class GTGame : Game
                 break;
             case STATES.GAME_PLAYING:
                 levelController.Draw(spriteBatch);
+                spriteBatch.DrawString(spriteFont, levelController.CurrentLevelArea.CurrentWave.waveName, new Vector2(96.0f, 64.0f), Color.White);
+                coopMenu.Draw(spriteBatch);
                 if (pauseMenu.Active())
                 {
                     pauseMenu.Draw(spriteBatch);

@@ -59,7 +59,8 @@ public class MenuObj : GameObj
         LEFT,
         RIGHT,
         ACCEPT,
-        BACK
+        BACK,
+        START
     }
 
     /// <summary>
@@ -73,6 +74,7 @@ public class MenuObj : GameObj
         if (NewMenuPress(Keys.Right, Buttons.DPadRight)) return MENU_INPUT.RIGHT;
         if (NewMenuPress(Keys.Enter, Buttons.A)) return MENU_INPUT.ACCEPT;
         if (NewMenuPress(Keys.Back, Buttons.B)) return MENU_INPUT.BACK;
+        if (NewMenuPress(Keys.P, Buttons.Start)) return MENU_INPUT.START;
         return MENU_INPUT.NONE;
     }
 

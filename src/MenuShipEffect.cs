@@ -86,8 +86,8 @@ public class MenuShipEffect : GameObj
     }
 
     /// <summary>
-    /// Flies up and right at full speed until flyTime, then drifts at the slow speed until it
-    /// leaves the screen.
+    /// Flies up and right at full speed until flyTime, then drifts at the slow speed for as long
+    /// again, or until it leaves the screen.
     /// </summary>
     public override void Update(FrameTime frameTime)
     {
@@ -100,7 +100,7 @@ public class MenuShipEffect : GameObj
         currentStateTime += step;
         float speed = (currentStateTime < flyTime) ? flySpeed : flySpeedSlow;
         pos += new Vector2(speed, -speed * 0.5f) * step;
-        if (pos.X > game.GraphicsDevice.Viewport.Width || pos.Y < -64.0f)
+        if (currentStateTime > flyTime * 2.0f || pos.X > game.GraphicsDevice.Viewport.Width || pos.Y < -64.0f)
         {
             flying = false;
         }

@@ -19,7 +19,7 @@ namespace GameType
 			exitGame = new ExitGameMenu();
 			exitGame.LoadContent( newFont, content, newGame );
 			optionsMenu = new FrontPauseMenu();
-			optionsMenu.LoadContent( content, newGame );
+			optionsMenu.LoadContent( newFont, content, newGame );
 			awardsMenu = new AwardsMenu( newGame );
 			awardsMenu.LoadContent( content, newGame );
 			storyIntro = new StoryIntroScreens( newGame );
@@ -69,6 +69,22 @@ namespace GameType
 							exitGame.TurnOn();
 							CurrentState = STATES.EXIT_READY;
 							break;
+						case MENU_INPUT.START:
+							optionsMenu.TurnOn();
+							CurrentState = STATES.OPTIONS;
+							break;
+					}
+					break;
+
+				case STATES.OPTIONS:
+					optionsMenu.Update( frameTime );
+					if ( optionsMenu.GameNeedsExit )
+					{
+						optionsMenu.TurnOff();
+					}
+					if ( !optionsMenu.Active() )
+					{
+						CurrentState = STATES.ACTIVE;
 					}
 					break;
 
@@ -147,6 +163,10 @@ namespace GameType
 			if ( currentState == STATES.EXIT_READY )
 			{
 				exitGame.Draw( batch );
+			}
+			if ( currentState == STATES.OPTIONS )
+			{
+				optionsMenu.Draw( batch );
 			}
 		}
 	}

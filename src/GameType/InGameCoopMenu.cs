@@ -91,5 +91,55 @@ namespace GameType
 		public void DrawSignOut( SpriteBatch batch )
 		{
 		}
-	}
+	
+
+		/// <summary>
+		/// While play is on, a pad that has not joined joins by pressing Start; the game names the
+		/// new player and adds it to the level.
+		/// </summary>
+		public override void Update( FrameTime frameTime )
+		{
+			currentStateTime += frameTime.GetStepNoMod();
+			for ( int i = 0; i < GTGame.CONTROLLER_MAX; i++ )
+			{
+				oldPads[ i ] = pads[ i ];
+				pads[ i ] = game.pads[ i ];
+			}
+
+			switch ( currentState )
+			{
+				case STATES.MENU_AREA:
+					for ( int i = 0; i < GTGame.CONTROLLER_MAX; i++ )
+					{
+						if ( ButtonPressed( pads[ i ].Buttons.Start, oldPads[ i ].Buttons.Start ) &&
+							System.Array.IndexOf( FrontMenu.playerJoinedIndices, i ) < 0 )
+						{
+							selectIndex = i;
+							game.StartNewPlayerMidGame( i );
+							CurrentState = STATES.DISPLAY;
+							break;
+						}
+					}
+					break;
+
+				case STATES.DISPLAY:
+					if ( currentStateTime > checkNamesTime )
+					{
+						CurrentState = STATES.MENU_AREA;
+					}
+					break;
+			}
+		}
+
+		/// <summary>
+		/// Names the player who just joined.
+		/// </summary>
+		public override void Draw( SpriteBatch batch )
+		{
+			if ( currentState == STATES.DISPLAY )
+			{
+				batch.DrawString( spriteFont, joinStr + ": " + FrontMenu.playerNames[ selectIndex ], new Vector2( 96.0f, 620.0f ), Color.White );
+			}
+		}
+}
 }

@@ -64,6 +64,10 @@ namespace GameType
                 default: difficultyIndex = difficultyNormal; break;
             }
 
+            GTGame.gameSpeedIndex = GTGame.quickStartSettings.gameplaySpeedIndex;
+            game.UpdateGameSpeed();
+            GTGame.quickStartSettings.startedOnce = true;
+
             playerCount = FrontMenu.PlayerJoinedCount();
             maxPlayerShipsAllowedCurrent = (playerCount > 1) ? maxPlayerShipsAllowedTwoPlayer : maxPlayerShipsAllowedOnePlayer;
             currentMaxPlayerShips = maxPlayerShipsAllowedCurrent * playerCount;

@@ -1,4 +1,3 @@
-using System.Reflection;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Xunit;
@@ -168,17 +167,12 @@ namespace GameType.Tests
                 shared[i] = new SpriteAnimShared(sheet, 1, true, i);
                 anims[i] = new SpriteAnim(shared[i], 0.1f);
             }
-            typeof(GameObj).GetField("anims", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(obj, anims);
-        }
-
-        private static object Call(object obj, string method, params object[] args)
-        {
-            return obj.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obj, args);
+            GameHarness.Set(obj, "anims", anims);
         }
 
         private static int CurrentAnimIndex(GameObj obj)
         {
-            return ((SpriteAnim)typeof(GameObj).GetField("currentAnim", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj)).AnimIndex;
+            return GameHarness.Get<SpriteAnim>(obj, "currentAnim").AnimIndex;
         }
 
         [Fact]
@@ -187,15 +181,15 @@ namespace GameType.Tests
             PlayerShip ship = new PlayerShip();
             GiveAnims(ship, 8);
             ship.PlayerPadIndex = 1;
-            Call(ship, "PlayAnimShip", 1, 1.0f);
+            GameHarness.Call(ship, "PlayAnimShip", 1, 1.0f);
             Assert.Equal(5, CurrentAnimIndex(ship));
 
             PlayerStealer stealer = new PlayerStealer();
             GiveAnims(stealer, 8);
             stealer.PlayerPadIndex = 2;
-            Call(stealer, "PlayAnimStealer", 1, 1.0f);
+            GameHarness.Call(stealer, "PlayAnimStealer", 1, 1.0f);
             Assert.Equal(5, CurrentAnimIndex(stealer));
-            Assert.Equal(1, Call(stealer, "GetAnimIndexStealer"));
+            Assert.Equal(1, GameHarness.Call(stealer, "GetAnimIndexStealer"));
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
@@ -18,7 +17,7 @@ namespace GameType.Tests
 
         private Cue MusicCue()
         {
-            return (Cue)typeof(GTGame).GetField("musicCue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game);
+            return GameHarness.Get<Cue>(game, "musicCue");
         }
 
         private void StartPlaying()

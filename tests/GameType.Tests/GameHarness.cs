@@ -82,5 +82,65 @@ namespace GameType.Tests
                 Press(game, key);
             }
         }
-    }
+    
+
+        public static GTGame.STATES State(GTGame game)
+        {
+            return Get<GTGame.STATES>(game, "currentState");
+        }
+
+        /// <summary>
+        /// A private field, looked up on the object's class and its bases.
+        /// </summary>
+        public static T Get<T>(object obj, string field)
+        {
+            return (T)FindField(obj.GetType(), field).GetValue(obj);
+        }
+
+        public static void Set(object obj, string field, object value)
+        {
+            FieldInfo info = FindField(obj.GetType(), field);
+            if (info.FieldType.IsEnum && value is string)
+            {
+                value = Enum.Parse(info.FieldType, (string)value);
+            }
+            info.SetValue(obj, value);
+        }
+
+        public static T GetStatic<T>(Type type, string field)
+        {
+            return (T)type.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).GetValue(null);
+        }
+
+        public static void SetStatic(Type type, string field, object value)
+        {
+            type.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).SetValue(null, value);
+        }
+
+        public static object Call(object obj, string method, params object[] args)
+        {
+            for (Type type = obj.GetType(); type != null; type = type.BaseType)
+            {
+                MethodInfo info = type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (info != null)
+                {
+                    return info.Invoke(obj, args);
+                }
+            }
+            throw new MissingMethodException(obj.GetType().Name, method);
+        }
+
+        private static FieldInfo FindField(Type type, string field)
+        {
+            for (; type != null; type = type.BaseType)
+            {
+                FieldInfo info = type.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly);
+                if (info != null)
+                {
+                    return info;
+                }
+            }
+            throw new MissingFieldException(field);
+        }
+}
 }
