@@ -75,6 +75,14 @@ namespace GameType.Tests
             setKeys.Invoke(null, new object[] { new List<Keys>() });
         }
 
+        /// <summary>
+        /// Holds exactly these keys from the next frame on.
+        /// </summary>
+        public static void Keyboard(params Keys[] keys)
+        {
+            setKeys.Invoke(null, new object[] { new List<Keys>(keys) });
+        }
+
         public static void Press(GTGame game, params Keys[] keys)
         {
             foreach (Keys key in keys)
