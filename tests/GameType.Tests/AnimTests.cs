@@ -157,19 +157,6 @@ namespace GameType.Tests
             Assert.True(obj.Done());
         }
 
-        private static void GiveAnims(GameObj obj, int count)
-        {
-            SpriteAnimShared[] shared = new SpriteAnimShared[count];
-            SpriteAnim[] anims = new SpriteAnim[count];
-            SpriteSheet sheet = Sheet();
-            for (int i = 0; i < count; i++)
-            {
-                shared[i] = new SpriteAnimShared(sheet, 1, true, i);
-                anims[i] = new SpriteAnim(shared[i], 0.1f);
-            }
-            GameHarness.Set(obj, "anims", anims);
-        }
-
         private static int CurrentAnimIndex(GameObj obj)
         {
             return GameHarness.Get<SpriteAnim>(obj, "currentAnim").AnimIndex;
@@ -179,13 +166,13 @@ namespace GameType.Tests
         public void ShipsAndStealersOffsetTheirAnimsByPad()
         {
             PlayerShip ship = new PlayerShip();
-            GiveAnims(ship, 8);
+            GameHarness.GiveAnims(game, ship, 8, 1);
             ship.PlayerPadIndex = 1;
             GameHarness.Call(ship, "PlayAnimShip", 1, 1.0f);
             Assert.Equal(5, CurrentAnimIndex(ship));
 
             PlayerStealer stealer = new PlayerStealer();
-            GiveAnims(stealer, 8);
+            GameHarness.GiveAnims(game, stealer, 8, 1);
             stealer.PlayerPadIndex = 2;
             GameHarness.Call(stealer, "PlayAnimStealer", 1, 1.0f);
             Assert.Equal(5, CurrentAnimIndex(stealer));

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -92,6 +93,20 @@ namespace GameType.Tests
         }
     
 
+        /// <summary>
+        /// Gives the object count anims of the given frames each on the blank sheet.
+        /// </summary>
+        public static void GiveAnims(GTGame game, GameObj obj, int count, int frames)
+        {
+            SpriteSheet sheet = new SpriteSheet(game.Content.Load<Texture2D>("Sprites/Blank"), 16, 16);
+            SpriteAnim[] anims = new SpriteAnim[count];
+            for (int i = 0; i < count; i++)
+            {
+                anims[i] = new SpriteAnim(new SpriteAnimShared(sheet, frames, true, i), 0.1f);
+            }
+            Set(obj, "anims", anims);
+        }
+
         public static GTGame.STATES State(GTGame game)
         {
             return Get<GTGame.STATES>(game, "currentState");
@@ -136,6 +151,11 @@ namespace GameType.Tests
                 }
             }
             throw new MissingMethodException(obj.GetType().Name, method);
+        }
+
+        public static object CallStatic(Type type, string method, params object[] args)
+        {
+            return type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).Invoke(null, args);
         }
 
         private static FieldInfo FindField(Type type, string field)
