@@ -45,15 +45,25 @@ namespace GameType.Tests
         {
             GTGame game = new GTGame();
             games.Add(game);
-            game.RunOneFrame();
+            Frame(game);
             return game;
+        }
+
+        /// <summary>
+        /// Exactly one update of one fixed step: the clock is reset first so that a slow frame
+        /// before it does not make the game catch up with extra updates.
+        /// </summary>
+        public static void Frame(GTGame game)
+        {
+            game.ResetElapsedTime();
+            game.RunOneFrame();
         }
 
         public static void Frames(GTGame game, int count)
         {
             for (int i = 0; i < count; i++)
             {
-                game.RunOneFrame();
+                Frame(game);
             }
         }
 
@@ -63,7 +73,7 @@ namespace GameType.Tests
         public static void Press(GTGame game, Keys key)
         {
             Down(game, key);
-            game.RunOneFrame();
+            Frame(game);
         }
 
         /// <summary>
@@ -72,7 +82,7 @@ namespace GameType.Tests
         public static void Down(GTGame game, Keys key)
         {
             setKeys.Invoke(null, new object[] { new List<Keys> { key } });
-            game.RunOneFrame();
+            Frame(game);
             setKeys.Invoke(null, new object[] { new List<Keys>() });
         }
 

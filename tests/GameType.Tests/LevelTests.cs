@@ -151,7 +151,7 @@ namespace GameType.Tests
             GTGame game = StartPlaying();
             foreach (Keys key in new[] { Keys.Right, Keys.Left })
             {
-                game.RunOneFrame();
+                GameHarness.Frame(game);
                 LevelController.scrollAngleRadialOutwards = false;
                 ECRadialOutwardsChoice choice = new ECRadialOutwardsChoice(game);
                 choice.Reset();

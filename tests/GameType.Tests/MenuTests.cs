@@ -148,7 +148,7 @@ namespace GameType.Tests
         {
             GTGame game = StartOnHome();
             game.FrontMenuAccess.TurnOnStoryEnding();
-            game.RunOneFrame();
+            GameHarness.Frame(game);
             StoryEndingScreens story = GameHarness.Get<StoryEndingScreens>(game.FrontMenuAccess, "storyEnding");
             Assert.True(story.Active());
 

@@ -112,7 +112,7 @@ namespace GameType.Tests
             game.TopScores.startSynchronization();
             game.TopScores.endSynchronization();
             Assert.True(GTGame.saveRequestedByScoreSyncManager);
-            game.RunOneFrame();
+            GameHarness.Frame(game);
 
             Assert.True(File.Exists(SaveFile(folder)));
             Assert.False(GTGame.saveRequestedByScoreSyncManager);

@@ -233,12 +233,12 @@ namespace GameType.Tests
 
             GTGame game = GameHarness.Start();
             GameHarness.Keyboard(Keys.Space);
-            game.RunOneFrame();
+            GameHarness.Frame(game);
             Assert.True(game.NewKeyPressed(Keys.Space));
-            game.RunOneFrame();
+            GameHarness.Frame(game);
             Assert.False(game.NewKeyPressed(Keys.Space));
             GameHarness.Keyboard();
-            game.RunOneFrame();
+            GameHarness.Frame(game);
             Assert.False(game.NewKeyPressed(Keys.Space));
         }
 
