@@ -166,10 +166,13 @@ namespace GameType
         public override void Draw(SpriteBatch batch)
         {
             DrawTitles(batch, spriteFont);
-            DrawMenuList(batch, spriteFont, pauseStr, selectStr, selectIndex, descStr);
             if (exitGame.Active())
             {
                 exitGame.Draw(batch);
+            }
+            else
+            {
+                DrawMenuList(batch, spriteFont, pauseStr, selectStr, selectIndex, descStr);
             }
         }
     }

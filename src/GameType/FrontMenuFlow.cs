@@ -159,14 +159,17 @@ namespace GameType
 			}
 
 			DrawTitles( batch, spriteFont );
-			DrawTiles( batch, spriteFont );
 			if ( currentState == STATES.EXIT_READY )
 			{
 				exitGame.Draw( batch );
 			}
-			if ( currentState == STATES.OPTIONS )
+			else if ( currentState == STATES.OPTIONS )
 			{
 				optionsMenu.Draw( batch );
+			}
+			else
+			{
+				DrawTiles( batch, spriteFont );
 			}
 		}
 	}

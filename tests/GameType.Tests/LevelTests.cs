@@ -121,6 +121,20 @@ namespace GameType.Tests
         }
 
         [Fact]
+        public void APieWaveMeasuresFromTheCameraWhereItWasReset()
+        {
+            GTGame game = GameHarness.Start();
+            EC2D wave = new EC2D(game);
+            game.Camera.MoveGeneral(new Microsoft.Xna.Framework.Vector2(-25.0f, 0.0f));
+            GameHarness.Set(wave, "madePie", true);
+
+            wave.Reset();
+
+            Assert.Equal(game.Camera.Position.X, GameHarness.Get<float>(wave, "startCamX"));
+            Assert.False(GameHarness.Get<bool>(wave, "madePie"));
+        }
+
+        [Fact]
         public void TheScrollSpeedMovesToItsTarget()
         {
             GTGame game = StartPlaying();
