@@ -117,38 +117,36 @@ public partial class GTGame : Game
     /// </summary>
     private void EnterState(STATES value)
     {
+        currentState = value;
+        switch (currentState)
         {
-            currentState = value;
-            switch (currentState)
-            {
-                case STATES.FRONT_MENU:
-                    levelController.StopPlaying();
-                    TurnOffPages();
-                    TileMenuObj.topTitleIndex = (int)TileMenuObj.TOP_TITLE.HOME;
-                    frontMenu.TurnOnBig();
-                    StartMenuMusic();
-                    break;
+            case STATES.FRONT_MENU:
+                levelController.StopPlaying();
+                TurnOffPages();
+                TileMenuObj.topTitleIndex = (int)TileMenuObj.TOP_TITLE.HOME;
+                frontMenu.TurnOnBig();
+                StartMenuMusic();
+                break;
 
-                case STATES.GAMES_GAME_MENU:
-                    TurnOffPages();
-                    TileMenuObj.bottomTileLayerActive = true;
-                    TileMenuObj.botTitleIndex = (int)TileMenuObj.BOT_TITLE.GAMES;
-                    gamesGameMenu.Reset();
-                    break;
+            case STATES.GAMES_GAME_MENU:
+                TurnOffPages();
+                TileMenuObj.bottomTileLayerActive = true;
+                TileMenuObj.botTitleIndex = (int)TileMenuObj.BOT_TITLE.GAMES;
+                gamesGameMenu.Reset();
+                break;
 
-                case STATES.GAME_MENU:
-                    levelController.StopPlaying();
-                    TurnOffPages();
-                    gameStartMenu.Reset();
-                    StartMenuMusic();
-                    break;
+            case STATES.GAME_MENU:
+                levelController.StopPlaying();
+                TurnOffPages();
+                gameStartMenu.Reset();
+                StartMenuMusic();
+                break;
 
-                case STATES.GAME_PLAYING:
-                    TurnOffPages();
-                    coopMenu.PreGameStart();
-                    levelController.StartPlaying();
-                    break;
-            }
+            case STATES.GAME_PLAYING:
+                TurnOffPages();
+                coopMenu.PreGameStart();
+                levelController.StartPlaying();
+                break;
         }
     }
 

@@ -118,6 +118,9 @@ namespace Microsoft.Xna.Framework.Storage
             return File.Open(Path.Combine(folder, file), mode);
         }
 
+        /// <summary>
+        /// Each file is closed by its own stream; the container itself holds nothing open.
+        /// </summary>
         public void Dispose()
         {
         }

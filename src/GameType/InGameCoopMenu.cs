@@ -94,8 +94,9 @@ namespace GameType
 	
 
 		/// <summary>
-		/// While play is on, a pad that has not joined joins by pressing Start; the game names the
-		/// new player and adds it to the level.
+		/// While play is on, a pad that has not joined joins by pressing Start, and the keyboard
+		/// by Enter when its pad slot has not joined; the game names the new player and adds it to
+		/// the level.
 		/// </summary>
 		public override void Update( FrameTime frameTime )
 		{
@@ -111,7 +112,8 @@ namespace GameType
 				case STATES.MENU_AREA:
 					for ( int i = 0; i < GTGame.CONTROLLER_MAX; i++ )
 					{
-						if ( ButtonPressed( pads[ i ].Buttons.Start, oldPads[ i ].Buttons.Start ) &&
+						bool keyboardJoin = ( i == FrontMenu.keyboardPlayerIndex && game.NewKeyPressed( Keys.Enter ) );
+						if ( ( keyboardJoin || ButtonPressed( pads[ i ].Buttons.Start, oldPads[ i ].Buttons.Start ) ) &&
 							System.Array.IndexOf( FrontMenu.playerJoinedIndices, i ) < 0 )
 						{
 							selectIndex = i;

@@ -61,9 +61,20 @@ namespace GameType.Tests
         {
             GTGame game = StartPlaying();
             Assert.Equal(1, game.LevelControllerAccess.PlayerCount);
-            Assert.True(game.CoopMenu.WaitingForPlayer2() == false);
+            Assert.False(game.CoopMenu.WaitingForPlayer2());
 
-            game.StartNewPlayerMidGame(1);
+            // The keyboard plays as pad 0, which has joined: Enter adds nobody.
+            GameHarness.Press(game, Keys.Enter);
+            Assert.Equal(1, game.LevelControllerAccess.PlayerCount);
+            try
+            {
+                FrontMenu.keyboardPlayerIndex = 1;
+                GameHarness.Press(game, Keys.Enter, Keys.Enter);
+            }
+            finally
+            {
+                FrontMenu.keyboardPlayerIndex = 0;
+            }
             game.StartNewPlayerMidGame(1);
 
             Assert.Equal(2, game.LevelControllerAccess.PlayerCount);
