@@ -215,6 +215,9 @@ public partial class GTGame : Game
         CurrentState = STATES.FRONT_MENU;
     }
 
+    /// <summary>
+    /// The gamer signed in on that pad, whose scores are shared, or "Player N" when nobody is.
+    /// </summary>
     public static string FindPlayerName(int playerIndex, ref string shareStatus)
     {
         SignedInGamer gamer = Gamer.SignedInGamer((PlayerIndex)playerIndex);
@@ -291,7 +294,6 @@ public partial class GTGame : Game
         {
             frontMenu.SaveGame(fs);
         }
-        saveRequestedByScoreSyncManager = false;
     }
 
     /// <summary>
@@ -364,6 +366,7 @@ public partial class GTGame : Game
 
         if (saveRequestedByScoreSyncManager)
         {
+            saveRequestedByScoreSyncManager = false;
             SaveGameData();
         }
 
