@@ -274,6 +274,23 @@ public partial class GTGame : Game
         }
     }
 
+    /// <summary>
+    /// True on the frame any pad's button goes from up to down, like NewKeyPressed for keys.
+    /// </summary>
+    public bool NewButtonPressed(Buttons button)
+    {
+        for (int i = 0; i < CONTROLLER_MAX; i++)
+        {
+            ButtonState state = pads[i].IsButtonDown(button) ? ButtonState.Pressed : ButtonState.Released;
+            ButtonState oldState = oldPads[i].IsButtonDown(button) ? ButtonState.Pressed : ButtonState.Released;
+            if (GameObj.ButtonPressed(state, oldState))
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
     private StorageContainer OpenContainer()
     {
         IAsyncResult result = storageDevice.BeginOpenContainer(saveContainerName, null, null);

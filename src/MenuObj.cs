@@ -80,20 +80,7 @@ public class MenuObj : GameObj
 
     private bool NewMenuPress(Keys key, Buttons button)
     {
-        if (game.NewKeyPressed(key))
-        {
-            return true;
-        }
-        for (int i = 0; i < GTGame.CONTROLLER_MAX; i++)
-        {
-            ButtonState state = game.pads[i].IsButtonDown(button) ? ButtonState.Pressed : ButtonState.Released;
-            ButtonState oldState = game.oldPads[i].IsButtonDown(button) ? ButtonState.Pressed : ButtonState.Released;
-            if (ButtonPressed(state, oldState))
-            {
-                return true;
-            }
-        }
-        return false;
+        return game.NewKeyPressed(key) || game.NewButtonPressed(button);
     }
 
     /// <summary>

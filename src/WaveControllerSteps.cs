@@ -62,12 +62,12 @@ public partial class WaveController
         }
 
         showedChoices = true;
-        if (game.NewKeyPressed(Keys.Left) || PadPressed(Buttons.DPadLeft))
+        if (game.NewKeyPressed(Keys.Left) || game.NewButtonPressed(Buttons.DPadLeft))
         {
             MenuWarningPopup.answerStatic = MenuWarningPopup.ANSWER.LEFT;
             MenuWarningPopup.answerPickedStatic = true;
         }
-        else if (game.NewKeyPressed(Keys.Right) || PadPressed(Buttons.DPadRight))
+        else if (game.NewKeyPressed(Keys.Right) || game.NewButtonPressed(Buttons.DPadRight))
         {
             MenuWarningPopup.answerStatic = MenuWarningPopup.ANSWER.RIGHT;
             MenuWarningPopup.answerPickedStatic = true;
@@ -79,18 +79,5 @@ public partial class WaveController
             questionState = false;
             warningTime = 0.0f;
         }
-    }
-
-    private bool PadPressed(Buttons button)
-    {
-        for (int i = 0; i < GTGame.CONTROLLER_MAX; i++)
-        {
-            if (GameObj.ButtonPressed(game.pads[i].IsButtonDown(button) ? ButtonState.Pressed : ButtonState.Released,
-                                      game.oldPads[i].IsButtonDown(button) ? ButtonState.Pressed : ButtonState.Released))
-            {
-                return true;
-            }
-        }
-        return false;
     }
 }
