@@ -41,7 +41,6 @@ namespace GameType
         
         private int startAnimIndex;
         private float adShowTime = 0.0f;
-    
 
         /// <summary>
         /// One anim through all 28 ad frames on the blank sheet.
@@ -64,5 +63,5 @@ namespace GameType
             lastAnimIndex = thisAnimIndex;
             PlayAnim(0, playSpeed);
         }
-}
+    }
 }

@@ -91,7 +91,6 @@ namespace GameType
 		public void DrawSignOut( SpriteBatch batch )
 		{
 		}
-	
 
 		/// <summary>
 		/// While play is on, a pad that has not joined joins by pressing Start, and the keyboard
@@ -143,5 +142,5 @@ namespace GameType
 				batch.DrawString( spriteFont, joinStr + ": " + FrontMenu.playerNames[ selectIndex ], new Vector2( 96.0f, 620.0f ), Color.White );
 			}
 		}
-}
+	}
 }

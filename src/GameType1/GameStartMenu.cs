@@ -91,7 +91,6 @@ namespace GameType1
 		{
 			return selectIndex;
 		}
-    
 
         public void LoadContent(SpriteFont newFont, ContentManager content, GTGame newGame)
         {
@@ -154,5 +153,5 @@ namespace GameType1
             DrawTitles(batch, spriteFont);
             DrawMenuList(batch, spriteFont, pauseStr, selectStr, selectIndex, descStr);
         }
-}
+    }
 }

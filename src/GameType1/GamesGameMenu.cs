@@ -94,7 +94,6 @@ namespace GameType1
         {
             return selectIndex;
         }
-    
 
         public void LoadContent(SpriteFont newFont, ContentManager content, GTGame newGame)
         {
@@ -118,5 +117,5 @@ namespace GameType1
         {
             menuNeedsExit = false;
         }
-}
+    }
 }

@@ -63,7 +63,6 @@ namespace GameType1
             }
             selectChangeTime = 0f;
         }
-    
 
         bool active;
 
@@ -122,5 +121,5 @@ namespace GameType1
         {
             DrawMenuList(batch, spriteFont, pauseStr, selectStr, selectIndex, null);
         }
-}
+    }
 }

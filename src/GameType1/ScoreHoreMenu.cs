@@ -90,8 +90,6 @@ namespace GameType1
         float shipTimer;
         static float shipLaunchTime = 0f;
 
-    
-
         /// <summary>
         /// Opens on the first entry the base level allows, with no exit asked for yet.
         /// </summary>
@@ -102,5 +100,5 @@ namespace GameType1
             selectChangeTime = 0f;
             selectIndex = game.LevelControllerAccess.ScoreHoreBaseLevel() ? 1 : 0;
         }
-}
+    }
 }
