@@ -38,7 +38,7 @@ namespace GameType1
         bool zeroSpeedActive;
         public bool slowMoDebugActive;
 
-        public static float realTime = 60f;
+        public static float realTime = 1f;
 
         public static float fakeMs = 4.5f;
 
@@ -160,8 +160,8 @@ namespace GameType1
 
         /// <summary>
         /// While slow motion is active, raises speedMod by slowMoReturnTime * realTime per second.
-        /// At 1/60 s per frame that is 20 per frame, so a start of 3 passes 60 within three frames.
-        /// It then caps at realTime and clears both slow-motion flags. Zero speed clears
+        /// At 1/60 s per frame that is a third per frame, so a start of 0.05 passes 1 within three
+        /// frames. It then caps at realTime and clears both slow-motion flags. Zero speed clears
         /// slowMoActive, so it is not ramped here.
         /// </summary>
         public void ReachRealTime()
@@ -204,7 +204,7 @@ namespace GameType1
                 slowMoActive = true;
                 superSlowMoActive = false;
                 zeroSpeedActive = false;
-                // realTime * slowMoStart = 60 * 0.05 = 3.
+                // realTime * slowMoStart = 1 * 0.05 = 0.05.
                 speedMod = realTime * slowMoStart;
 
                 return true;

@@ -290,7 +290,7 @@ namespace GameType.Tests
             Assert.Equal(0.1f, frameTime.GetStepHeroMod());
             frameTime.StartSlowMo();
             Assert.Equal(0.06f, frameTime.GetStepHeroMod(), 5);
-            Assert.Equal(0.3f, frameTime.GetStep(), 5);
+            Assert.Equal(0.005f, frameTime.GetStep(), 5);
         }
     }
 }

@@ -29,7 +29,7 @@ namespace GameType.Tests
 
             frameTime.Unpause();
             frameTime.Unpause();
-            Assert.Equal(3.0f, frameTime.speedMod);
+            Assert.Equal(0.05f, frameTime.speedMod, 5);
             Assert.False(frameTime.Paused);
         }
 
@@ -54,12 +54,12 @@ namespace GameType.Tests
         {
             FrameTime frameTime = Step(1.0f / 60.0f);
             frameTime.StartSlowMo();
-            Assert.Equal(3.0f, frameTime.speedMod, 4);
+            Assert.Equal(0.05f, frameTime.speedMod, 4);
             frameTime.ReachRealTime();
-            Assert.Equal(23.0f, frameTime.speedMod, 3);
+            Assert.Equal(0.3833f, frameTime.speedMod, 3);
             frameTime.ReachRealTime();
             frameTime.ReachRealTime();
-            Assert.Equal(FrameTime.realTime, frameTime.speedMod);
+            Assert.Equal(1.0f, frameTime.speedMod);
             Assert.False(frameTime.slowMoActive);
 
             frameTime.StartSuperSlowMo();
