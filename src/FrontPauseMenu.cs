@@ -38,10 +38,10 @@ public class FrontPauseMenu : MenuObj
 
 		selectIndex--;
 
-		// The index wraps within 0 to 3.
+		// The index wraps within the entries.
 		if ( selectIndex < 0)
 		{
-			selectIndex = 3;
+			selectIndex = selectStr.Length - 1;
 		}
 		selectChangeTime = 0.0f;
 	}
@@ -50,7 +50,7 @@ public class FrontPauseMenu : MenuObj
 		MenuObj.LaunchMenuShip( game );
 
 		selectIndex++;
-		if (selectIndex > 3)
+		if (selectIndex >= selectStr.Length)
 		{
 			selectIndex = 0;
 		}

@@ -44,7 +44,7 @@ namespace GameType.Tests
                 new object[] { new ExitDashMenu(), 10 }, new object[] { new GameTopMenu(), 5 },
                 new object[] { new AudioFakeMenu(), 5 }, new object[] { new GamesGameMenu(), 5 },
                 new object[] { new GameStartMenu(), 4 }, new object[] { new ExitGameMenu(), 1 },
-                new object[] { new FrontPauseMenu(), 3 }, new object[] { new InGamePauseMenu(), 4 },
+                new object[] { new FrontPauseMenu(), 4 }, new object[] { new InGamePauseMenu(), 4 },
                 new object[] { new ResetScoreHoreMenu(), 1 },
             };
             foreach (object[] entry in menus)
