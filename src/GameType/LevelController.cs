@@ -48,7 +48,7 @@ namespace GameType
         private String shipStr = "SHIPS";
         private String shipSoloStr = "SHIP";
 
-        public const float damageDifficultyModHard = 1.4e-44f;
+        public const float damageDifficultyModHard = 1.4f;
         /// <summary>
         /// Read by PlayerShotBeam on every damage query.
         /// </summary>

@@ -63,6 +63,7 @@ namespace GameType
                 case GAME_TYPE.HARD_CAMPAIGN: difficultyIndex = difficultyHard; break;
                 default: difficultyIndex = difficultyNormal; break;
             }
+            damageDifficultyMod = (gameType == GAME_TYPE.HARD_CAMPAIGN) ? damageDifficultyModHard : 1.0f;
 
             GTGame.gameSpeedIndex = GTGame.quickStartSettings.gameplaySpeedIndex;
             game.UpdateGameSpeed();

@@ -100,6 +100,9 @@ namespace GameType.Tests
                 Assert.True(game.LevelControllerAccess.NormalModeAndOn());
                 Assert.False(game.LevelControllerAccess.NormalMode());
                 Assert.Equal(3, game.LevelControllerAccess.DifficultyUse);
+                PlayerShotSmall shot = new PlayerShotSmall();
+                GameHarness.Set(shot, "damageAmount", 2.0f);
+                Assert.Equal(2.8f, shot.DamageAmount, 5);
             }
             finally
             {
@@ -110,6 +113,7 @@ namespace GameType.Tests
             easy.LevelControllerAccess.StartPlaying();
             Assert.True(easy.LevelControllerAccess.EasyMode());
             Assert.False(easy.LevelControllerAccess.NormalModeAndOn());
+            Assert.Equal(1.0f, LevelController.damageDifficultyMod);
             GTGame.quickStartSettings = new QuickStartSettings();
         }
 
