@@ -6,7 +6,7 @@ using Microsoft.Xna.Framework.Input;
 public class CreditsMenu : TileMenuObj
 {
     string[] creditsStr;
-    global::Microsoft.Xna.Framework.Graphics.SpriteFont spriteFont;
+    SpriteFont spriteFont;
     int selectIndex = 0;
     /// <summary>
     /// Seconds between selection changes.

@@ -31,7 +31,7 @@ class OrganicTurret : Enemy
     /// <summary>
     /// Half of the turret base grow width.
     /// </summary>
-    static float turretLength = (float)SpriteSheetIndex.TURRET_BASE_GROW_WIDTH / 2.0f; //this damn well should be its sprite size
+    static float turretLength = SpriteSheetIndex.TURRET_BASE_GROW_WIDTH / 2.0f; //this damn well should be its sprite size
 
     static float growInWaitTime = 0.1f;
 }

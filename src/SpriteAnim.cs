@@ -11,7 +11,7 @@ public class SpriteAnim
     private float timeAccumulator;
     public const int defaultFramesPerSecond = 10;
     private bool playing;
-    public static float defaultTimePerFrame = 1.0f / SpriteAnim.defaultFramesPerSecond;
+    public static float defaultTimePerFrame = 1.0f / defaultFramesPerSecond;
     private float timePerFrame;
     private float playSpeedAbs;
     private float playSpeed;

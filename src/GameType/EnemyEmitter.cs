@@ -35,7 +35,7 @@ namespace GameType
 			get 
 			{ 
 				if ( maxLaunched == 0 ) return 0;
-				else return (float)currentLaunched / (float)maxLaunched; 
+				else return (float)currentLaunched / maxLaunched; 
 			}
 		}
 
@@ -47,7 +47,7 @@ namespace GameType
 			get 
 			{ 
 				if ( repeatCountOrig == 0 ) return 0;
-				else return (float)(repeatCountOrig - repeatCount) / (float)repeatCountOrig; 
+				else return (float)(repeatCountOrig - repeatCount) / repeatCountOrig; 
 			}
 		}
 

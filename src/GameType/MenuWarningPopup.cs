@@ -26,7 +26,7 @@ namespace GameType
         /// Static, so only one pending answer exists at a time; any reader sees the most recent
         /// popup's choice.
         /// </summary>
-        public static MenuWarningPopup.ANSWER answerStatic;
+        public static ANSWER answerStatic;
         public static bool answerPickedStatic;
         //for questions
         private bool isQuestion;

@@ -22,7 +22,7 @@ namespace GameType
         private int[] gridLoopHoriz;
         private int[] gridLoopVert;
 
-        private Microsoft.Xna.Framework.GraphicsDeviceManager graphics;
+        private GraphicsDeviceManager graphics;
 
         private SpriteSheet sheet;
 
