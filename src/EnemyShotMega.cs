@@ -31,7 +31,7 @@ public class EnemyShotMega : EnemyShot
 	public override bool CollisionOn()
 	{
 		// No anim yet still allows collision; animation index 1 turns it off.
-		return ( base.CollisionOn() && ( currentAnim == null || !(currentAnim.AnimIndex == 1) ) );
+		return ( base.CollisionOn() && ( currentAnim == null || currentAnim.AnimIndex != 1 ) );
 	}
 
 	private static int shotMax = 16;

@@ -92,7 +92,7 @@ namespace GameType
         public override bool CollisionOn()
         {
             // Collides only while health is above zero.
-            return ((health > 0.0f));
+            return health > 0.0f;
         }
 
         private void PlayAnimCover(int newAnimIndex, float newPlaySpeed)

@@ -66,7 +66,7 @@ namespace GameType
         public override bool CollisionOn()
         {
             // Collides only while it has health left.
-            return ((health > 0.0f));
+            return health > 0.0f;
         }
 
         public override bool CollisionOnPlayerShots()

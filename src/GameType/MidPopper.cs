@@ -63,7 +63,7 @@ namespace GameType
         public override bool CollisionOn()
         {
             // Collides only while health is above zero.
-            return ((health > 0.0f));
+            return health > 0.0f;
         }
     }
 }

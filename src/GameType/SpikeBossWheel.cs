@@ -104,7 +104,7 @@ namespace GameType
 		/// </summary>
 		public override bool CollisionOn()
 		{
-			if ( allowColl && !(currentState == STATES.DEAD ) )
+			if ( allowColl && currentState != STATES.DEAD )
 				return true;
 			else
 				return false;
