@@ -30,7 +30,7 @@ public class PlayerShip : GameObj
 	/// <summary>
 	/// One slot per pad, 0 to 3.
 	/// </summary>
-	private static bool[] pausePressed = new bool[4];
+	private static bool[] pausePressed = new bool[GTGame.playersTotalMax];
 
 	private int shipListCountIndex;
 	private static string maxShipsMessage = "MAX SHIPS. PRESS D-PAD OR LEFT STICK TO CHANGE SHIP";
@@ -42,10 +42,10 @@ public class PlayerShip : GameObj
 	/// Indexed by ship type, so the order must match SHIP_TYPE: CADUCEUS 1090, OVOID 890.
 	/// </summary>
 	private static float[] moveSpeed = new float[] { 1090.0f, 890.0f };
-	private static float moveStickMin = 00.5f;
+	private static float moveStickMin = 0.5f;
 
-	private static float[] spinDir = new float[4];
-	private static float[] spinAngle = new float[4];
+	private static float[] spinDir = new float[GTGame.playersTotalMax];
+	private static float[] spinAngle = new float[GTGame.playersTotalMax];
 	private static float spinMag = 10.0f;
 
 	public static int[] shipTypeInt = new int[] { 0, 1 };
@@ -89,7 +89,7 @@ public class PlayerShip : GameObj
 
 	private static float[] nonShootTime = { 0, 0, 0, 0 };
 
-	public static bool[] lagging = new bool[4];
+	public static bool[] lagging = new bool[GTGame.playersTotalMax];
 
 	private static float brakesMod = 1.5f;
 
@@ -139,7 +139,7 @@ public class PlayerShip : GameObj
 	/// one gives 25.2.
 	/// </summary>
 	public static float powerBeamEnergyCashAddSmall = powerBeamEnergyCashFlashUseRate;
-	public static float powerBeamEnergyCashAddBig = 12.6f * 2;
+	public static float powerBeamEnergyCashAddBig = powerBeamEnergyCashFlashUseRate * 2;
 	public static float powerBeamEnergyUseRate = 10.0f;
 
 	private bool touchedEdge = false;
