@@ -3,7 +3,8 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 
 /// <summary>
-/// Where an object is and how it is drawn, the game it belongs to, and the shared damage rules.
+/// Where an object is and how it is drawn, the game it belongs to, the shared damage rules, and
+/// building and drawing anims.
 /// </summary>
 public partial class GameObj
 {
@@ -39,13 +40,10 @@ public partial class GameObj
     {
         System.Diagnostics.Trace.TraceWarning(GetType().Name + ": state not handled");
     }
-}
 
-/// <summary>
-/// Building and drawing anims. All art is the blank placeholder sheet.
-/// </summary>
-public partial class GameObj
-{
+    /// <summary>
+    /// All art is the blank placeholder sheet.
+    /// </summary>
     public const string placeholderTexture = "Sprites/Blank";
 
     protected static SpriteSheet LoadSheet(ContentManager content, int cellWidth, int cellHeight)
